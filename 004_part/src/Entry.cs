@@ -7,13 +7,13 @@ internal class Entry {
     [STAThread]
     private static void Main() {
         try {
-            string d = AppDomain.CurrentDomain.BaseDirectory;
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             // Quotes keep a program folder with spaces as one -File argument.
-            var i = new ProcessStartInfo("powershell.exe", "-NoProfile -ExecutionPolicy Bypass -File \"" + Path.Combine(d, "Start.ps1") + "\" -Mode Local");
+            var startInfo = new ProcessStartInfo("powershell.exe", "-NoProfile -ExecutionPolicy Bypass -File \"" + Path.Combine(baseDir, "Start.ps1") + "\" -Mode Local");
             // Relative paths in the script then resolve against the program's folder.
-            i.WorkingDirectory = d;
-            i.UseShellExecute = true;
-            Process.Start(i);
+            startInfo.WorkingDirectory = baseDir;
+            startInfo.UseShellExecute = true;
+            Process.Start(startInfo);
         } catch (Exception ex) {
             MessageBox.Show(ex.Message, "Brivenor");
         }
